@@ -189,12 +189,11 @@ public class MapManagerR
 
 	public void ClearAllMaps()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("MAP");
-		GameObject[] array2 = array;
-		foreach (GameObject gameObject in array2)
+		GameObject[] mapObjects = GameObject.FindGameObjectsWithTag("MAP");
+		foreach (GameObject gameObject in mapObjects)
 		{
 			// Unity destroys these at the end of the current frame, not at once.
-			Object.Destroy(gameObject.gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 

@@ -18,14 +18,6 @@ namespace UnityEngine
 
 		public string tag;
 
-		public GameObject gameObject
-		{
-			get
-			{
-				return this;
-			}
-		}
-
 		public GameObject()
 		{
 			scene.Add(this);
