@@ -9,7 +9,7 @@ public class MapManagerR
 
 	public ArrayList maps = new ArrayList();
 
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 
 	public bool[] posPlayerAtUpMap1 = new bool[20]
 	{
@@ -91,11 +91,11 @@ public class MapManagerR
 	{
 		get
 		{
-			return curMapIndex1;
+			return curMapIndexValue;
 		}
 		set
 		{
-			curMapIndex1 = value;
+			curMapIndexValue = value;
 		}
 	}
 
@@ -227,7 +227,7 @@ public class MapManagerR
 	/// </summary>
 	public int getZombieModeMap(int level)
 	{
-		int num = (level - 1) % 10;
-		return mapMaping[num] + 1;
+		int cycleIndex = (level - 1) % 10;
+		return mapMaping[cycleIndex] + 1;
 	}
 }
